@@ -1,0 +1,17 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace WebServer
+{
+    class CameraApi
+    {
+        /// <summary>
+        /// Unicom_Cap.dll is loaded on first call and must be on the DLL search path.
+        /// </summary>
+        [DllImport("Unicom_Cap.dll", EntryPoint = "OpenDevice")]
+        public static extern int OpenDevice(int Port, string retMsg);
+
+        [DllImport("Unicom_Cap.dll", EntryPoint = "ZAZCloseDeviceEx")]
+        public static extern int ZAZCloseDeviceEx(IntPtr pHandle);
+    }
+}
