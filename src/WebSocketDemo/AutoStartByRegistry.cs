@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace WebSocketDemo
+{
+    public class AutoStartByRegistry
+    {
+        /// <summary>
+        /// 设置或取消当前用户的开机自启动
+        /// </summary>
+        /// <param name="onOff">true 写入程序路径，false 删除</param>
+        /// <returns>完成返回 true，注册表拒绝时记日志并返回 false</returns>
+        public static bool SetMeStart(bool onOff)
+        {
+            try
+            {
+                using (RegistryKey run = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
+                {
+                    if (onOff)
+                    {
+                        run.SetValue(Application.ProductName, Application.ExecutablePath);
+                    }
+                    else
+                    {
+                        run.DeleteValue(Application.ProductName, false);
+                    }
+                }
+                return true;
+            }
+            catch (Exception err)
+            {
+                LogFileCode.WriteLogMessage("[SetMeStart] " + err.Message);
+                return false;
+            }
+        }
+    }
+}
