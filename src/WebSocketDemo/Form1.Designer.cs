@@ -29,6 +29,8 @@ namespace WebSocketDemo
         private void InitializeComponent()
         {
             this.txtInfo = new System.Windows.Forms.TextBox();
+            this.picSign = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this.picSign)).BeginInit();
             this.SuspendLayout();
             // 
             // txtInfo
@@ -39,15 +41,24 @@ namespace WebSocketDemo
             this.txtInfo.ReadOnly = true;
             this.txtInfo.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtInfo.Size = new System.Drawing.Size(254, 530);
-            this.txtInfo.TabIndex = 0;
+            // 
+            // picSign
+            // 
+            this.picSign.BackColor = System.Drawing.Color.White;
+            this.picSign.Location = new System.Drawing.Point(280, 12);
+            this.picSign.Name = "picSign";
+            this.picSign.Size = new System.Drawing.Size(500, 530);
             // 
             // Form1
             // 
             this.ClientSize = new System.Drawing.Size(792, 554);
+            this.Controls.Add(this.picSign);
             this.Controls.Add(this.txtInfo);
             this.Name = "Form1";
             this.Text = "省级云签名";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
             this.Load += new System.EventHandler(this.Form1_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.picSign)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -56,5 +67,6 @@ namespace WebSocketDemo
         #endregion
 
         private System.Windows.Forms.TextBox txtInfo;
+        private System.Windows.Forms.PictureBox picSign;
     }
 }

@@ -6,22 +6,18 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using WebSocketDemo;
 using Xunit;
 
 namespace WebSocketDemo.Tests
 {
-    /// <summary>
-    /// 一个类，测试依次运行：程序的各副本、签字板和摄像头共用同一份状态
-    /// </summary>
     public class ProgramTests
     {
         private static readonly string OutputFolder = AppDomain.CurrentDomain.BaseDirectory;
+        private static readonly string LogFile = Path.Combine(OutputFolder, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log");
 
         private static string LogText()
         {
-            string file = Path.Combine(OutputFolder, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log");
-            return File.Exists(file) ? File.ReadAllText(file) : "";
+            return File.Exists(LogFile) ? File.ReadAllText(LogFile) : "";
         }
 
         private static void WaitFor(Func<bool> done)
@@ -35,24 +31,28 @@ namespace WebSocketDemo.Tests
 
         private static Process StartCopy()
         {
-            ProcessStartInfo start = new ProcessStartInfo(Path.Combine(OutputFolder, "ProvincialCloudSignature"), "ProvincialCloudSignature.exe");
-            start.WorkingDirectory = OutputFolder;
-            start.UseShellExecute = false;
-            return Process.Start(start);
+            return Process.Start(new ProcessStartInfo(Path.Combine(OutputFolder, "ProvincialCloudSignature"), "ProvincialCloudSignature.exe")
+            {
+                WorkingDirectory = OutputFolder,
+                UseShellExecute = false
+            });
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls[name];
         }
 
         [Fact]
         public void SecondCopyEndsWhileFirstRuns()
         {
-            Directory.CreateDirectory(Path.Combine(OutputFolder, "Log"));
-            File.Delete(Path.Combine(OutputFolder, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log"));
+            int logged = LogText().Length;
             Process first = StartCopy();
             try
             {
-                WaitFor(() => LogText().Contains("Form1 Start"));
-                Process second = StartCopy();
-                Assert.True(second.WaitForExit(30000));
-                Assert.Contains("Process结果：存在", LogText());
+                WaitFor(() => LogText().Length > logged);
+                Assert.True(StartCopy().WaitForExit(30000));
+                Assert.Contains("Process结果：存在", LogText().Substring(logged));
                 Assert.False(first.HasExited);
             }
             finally
@@ -72,17 +72,11 @@ namespace WebSocketDemo.Tests
         [Fact]
         public void SetMeStartWritesAndRemovesTheRunValue()
         {
-            const string run = @"Software\Microsoft\Windows\CurrentVersion\Run";
+            const string run = @"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Run";
             Assert.True(AutoStartByRegistry.SetMeStart(true));
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(run))
-            {
-                Assert.Equal(Application.ExecutablePath, key.GetValue("ProvincialCloudSignature"));
-            }
+            Assert.Equal(Application.ExecutablePath, Registry.GetValue(run, "ProvincialCloudSignature", null));
             Assert.True(AutoStartByRegistry.SetMeStart(false));
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(run))
-            {
-                Assert.Null(key.GetValue("ProvincialCloudSignature"));
-            }
+            Assert.Null(Registry.GetValue(run, "ProvincialCloudSignature", null));
         }
 
         [Fact]
@@ -93,6 +87,51 @@ namespace WebSocketDemo.Tests
             ScreenUtils.showScreenInfo(view, true);
             Assert.StartsWith("旧主屏：", view.Text);
             Assert.Equal(Screen.AllScreens.First(s => !s.Primary).Bounds, ScreenUtils.getScreenRect(1));
+        }
+
+        [Fact]
+        public void SignPadShowsInfoKeyAndStatusAndDrawsTheStroke()
+        {
+            Rectangle screen = ScreenUtils.getScreenRect(1);
+            int x = screen.X + 400, y = screen.Y + 200;
+            string input = Path.GetTempFileName();
+            File.WriteAllText(input, $"touch {x} {y} 500 0\ntouch {x + 200} {y} 500 0\ntouch {x + 200} {y} 0 0\n" +
+                $"touch {x + 200} {y + 200} 500 0\ntouch {x + 200} {y + 100} 500 0\nkey 224\nstatus 0\n");
+            Environment.SetEnvironmentVariable("SIGN_PAD_INPUT", input);
+            try
+            {
+                using (Form1 form = new Form1())
+                {
+                    form.Show();
+                    TextBox txtInfo = Find<TextBox>(form, "txtInfo");
+                    WaitFor(() => txtInfo.Text.Contains("设备状态：0"));
+                    Assert.Contains("设备状态：1", txtInfo.Text);
+                    Assert.Contains("ProductName : Stand-in signature pad", txtInfo.Text);
+                    Assert.Contains("按键：HNRDT_KEY_HBTN", txtInfo.Text);
+                    PictureBox picSign = Find<PictureBox>(form, "picSign");
+                    Func<int, int, int> alpha = (screenX, screenY) =>
+                    {
+                        Point point = picSign.PointToClient(new Point(screenX, screenY));
+                        return ((Bitmap)picSign.Image).GetPixel(point.X, point.Y).A;
+                    };
+                    Assert.NotEqual(0, alpha(x + 100, y));
+                    Assert.Equal(0, alpha(x + 200, y + 50));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SIGN_PAD_INPUT", null);
+            }
+        }
+
+        [Fact]
+        public void SignPadWithoutInputShowsTheErrorText()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                Assert.Contains("签字板未连接", Find<TextBox>(form, "txtInfo").Text);
+            }
         }
     }
 }
