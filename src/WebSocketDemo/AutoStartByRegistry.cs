@@ -7,10 +7,8 @@ namespace WebSocketDemo
     public class AutoStartByRegistry
     {
         /// <summary>
-        /// 设置或取消当前用户的开机自启动
+        /// 设置（true）或取消（false）当前用户的开机自启动，注册表拒绝时记日志并返回 false
         /// </summary>
-        /// <param name="onOff">true 写入程序路径，false 删除</param>
-        /// <returns>完成返回 true，注册表拒绝时记日志并返回 false</returns>
         public static bool SetMeStart(bool onOff)
         {
             try

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using WebServer;
 
 namespace WebSocketDemo
 {
@@ -17,6 +18,10 @@ namespace WebSocketDemo
         /// 笔的上一个落点（签字区坐标），抬笔后为空
         /// </summary>
         private Point? lastPoint;
+        /// <summary>
+        /// 最近一次打开的摄像头句柄
+        /// </summary>
+        private IntPtr cameraHandle;
 
         public Form1()
         {
@@ -68,6 +73,30 @@ namespace WebSocketDemo
             ExportApi.UnregisterTouchInfoCallBack(touchInfoCallback);
             ExportApi.UnregisterKeyPressCallback(keyPressCallback);
             ExportApi.UnregisterDeviceStatusCallBack(deviceStatusCallback);
+            if (cameraHandle != IntPtr.Zero)
+            {
+                CameraApi.ZAZCloseDeviceEx(cameraHandle);
+            }
+        }
+
+        private void btnOpenCamera_Click(object sender, EventArgs e)
+        {
+            int result = CameraApi.OpenDevice((int)numPort.Value, string.Empty);
+            if (result > 0)
+            {
+                cameraHandle = new IntPtr(result);
+                ShowInfo("摄像头已打开，句柄：" + result);
+            }
+            else
+            {
+                ShowInfo("摄像头打开失败，错误码：" + result);
+            }
+        }
+
+        private void btnCloseCamera_Click(object sender, EventArgs e)
+        {
+            ShowInfo("摄像头关闭结果：" + CameraApi.ZAZCloseDeviceEx(cameraHandle));
+            cameraHandle = IntPtr.Zero;
         }
 
         private void ShowInfo(string text)

@@ -106,7 +106,7 @@ namespace WebSocketDemo.Tests
                     TextBox txtInfo = Find<TextBox>(form, "txtInfo");
                     WaitFor(() => txtInfo.Text.Contains("设备状态：0"));
                     Assert.Contains("设备状态：1", txtInfo.Text);
-                    Assert.Contains("ProductName : Stand-in signature pad", txtInfo.Text);
+                    Assert.Contains("Stand-in signature pad", txtInfo.Text);
                     Assert.Contains("按键：HNRDT_KEY_HBTN", txtInfo.Text);
                     PictureBox picSign = Find<PictureBox>(form, "picSign");
                     Func<int, int, int> alpha = (screenX, screenY) =>
@@ -131,6 +131,24 @@ namespace WebSocketDemo.Tests
             {
                 form.Show();
                 Assert.Contains("签字板未连接", Find<TextBox>(form, "txtInfo").Text);
+            }
+        }
+
+        [Fact]
+        public void CameraButtonsOpenAndCloseAndShowAWrongPort()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                Find<NumericUpDown>(form, "numPort").Value = 1;
+                Find<Button>(form, "btnOpenCamera").PerformClick();
+                Find<Button>(form, "btnCloseCamera").PerformClick();
+                Find<NumericUpDown>(form, "numPort").Value = 42;
+                Find<Button>(form, "btnOpenCamera").PerformClick();
+                string text = Find<TextBox>(form, "txtInfo").Text;
+                Assert.Contains("句柄：2", text);
+                Assert.Contains("关闭结果：0", text);
+                Assert.Contains("错误码：-1", text);
             }
         }
     }

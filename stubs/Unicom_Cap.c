@@ -1,0 +1,27 @@
+/*
+ * Stand-in for the camera device's Unicom_Cap.dll, built as libUnicom_Cap.so: ports 0 to 9, one
+ * camera each, opened and closed with no picture. The handle of port N is N + 1.
+ */
+#include <stdint.h>
+
+static int opened[10];
+
+int OpenDevice(int port, const char *retMsg)
+{
+    if (port < 0 || port > 9 || opened[port])
+    {
+        return -1;
+    }
+    opened[port] = 1;
+    return port + 1;
+}
+
+int ZAZCloseDeviceEx(intptr_t handle)
+{
+    if (handle < 1 || handle > 10 || !opened[handle - 1])
+    {
+        return -1;
+    }
+    opened[handle - 1] = 0;
+    return 0;
+}
