@@ -93,8 +93,9 @@ static void *Play(void *path)
 int RegisterTouchInfoCallBack(int (*callback)(TouchInfo))
 {
     pthread_t thread;
+    const char *path = InputFile();
     touchCallback = callback;
-    if (InputFile() != NULL && pthread_create(&thread, NULL, Play, strdup(InputFile())) == 0)
+    if (path != NULL && pthread_create(&thread, NULL, Play, strdup(path)) == 0)
     {
         pthread_detach(thread);
     }
