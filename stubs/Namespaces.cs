@@ -1,6 +1,5 @@
-// Stand-ins for the namespaces that Program.cs imports and of which it uses nothing: Fleck and
-// AForge.Video.DirectShow, which no registry here serves, and the vendor libraries HyISignetD,
-// IMPlatform, NetOA, WebSignature and UniCapFunction.
+// Stand-ins for the namespaces that Program.cs imports and does not use: Fleck and
+// AForge.Video.DirectShow, which no registry here serves, and the devices' vendor libraries.
 namespace Fleck { }
 namespace AForge.Video.DirectShow { }
 namespace HyISignetD { }

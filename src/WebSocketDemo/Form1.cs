@@ -81,7 +81,8 @@ namespace WebSocketDemo
 
         private void btnOpenCamera_Click(object sender, EventArgs e)
         {
-            int result = CameraApi.OpenDevice((int)numPort.Value, string.Empty);
+            StringBuilder retMsg = new StringBuilder(256);
+            int result = CameraApi.OpenDevice((int)numPort.Value, retMsg);
             if (result > 0)
             {
                 cameraHandle = new IntPtr(result);
@@ -89,7 +90,7 @@ namespace WebSocketDemo
             }
             else
             {
-                ShowInfo("摄像头打开失败，错误码：" + result);
+                ShowInfo("摄像头打开失败，错误码：" + result + "，" + retMsg);
             }
         }
 

@@ -148,7 +148,7 @@ namespace WebSocketDemo.Tests
                 string text = Find<TextBox>(form, "txtInfo").Text;
                 Assert.Contains("句柄：2", text);
                 Assert.Contains("关闭结果：0", text);
-                Assert.Contains("错误码：-1", text);
+                Assert.Contains("错误码：-1，端口不可用", text);
             }
         }
     }
