@@ -27,26 +27,25 @@ namespace WebSocketDemo
         {
             try
             {
-                bool SetMeStartResult = AutoStartByRegistry.SetMeStart(false);
-                List<Process> list = Process.GetProcessesByName("ProvincialCloudSignature").ToList();
-                int procCountmgr = list.Count;
+                AutoStartByRegistry.SetMeStart(false);
+                int processCount = Process.GetProcessesByName("ProvincialCloudSignature").Length;
                 // The count includes this process when its executable is named
                 // ProvincialCloudSignature, so two or more means another copy is running; that
                 // case is only logged, and this copy ends without opening a form.
-                if (procCountmgr - 1 > 0)
+                if (processCount - 1 > 0)
                 {
-                    LogFileCode.WriteLogMessage("[Main()] Process结果：存在 " + procCountmgr.ToString());
+                    LogFileCode.WriteLogMessage("[Main()] Process结果：存在 " + processCount.ToString());
                 }
                 else
                 {
-                    LogFileCode.WriteLogMessage("[Main()] Process结果：不存在 " + procCountmgr.ToString());
+                    LogFileCode.WriteLogMessage("[Main()] Process结果：不存在 " + processCount.ToString());
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
-                    LogFileCode.WriteLogMessage("Form1 Start" + procCountmgr.ToString());
+                    LogFileCode.WriteLogMessage("Form1 Start" + processCount.ToString());
                     // This call blocks until Form1 closes, so the "Form1 End" entry is written
                     // only at shutdown.
                     Application.Run(new Form1());
-                    LogFileCode.WriteLogMessage("Form1 End" + procCountmgr.ToString());
+                    LogFileCode.WriteLogMessage("Form1 End" + processCount.ToString());
                 }
             }
             catch (Exception err)
